@@ -1,0 +1,29 @@
+/*
+ * Transforms a string by XOR-ing each character with an integer key, and gives a result only to
+ * callers in this assembly.
+ */
+using System;
+using System.Linq;
+using System.Text;
+using System.Reflection;
+
+internal class Module1
+{
+    public static string SERT(String e, int n) //'XOR表达式对字符串进行加密
+    {
+        // Any caller from another assembly gets null.
+        if (Assembly.GetExecutingAssembly().FullName != Assembly.GetCallingAssembly().FullName)
+        {
+            return null;
+        }
+        StringBuilder s = new StringBuilder();
+        String x = e;
+        for (int as1 = 0; as1 < x.Length; as1++)
+        {
+            char s1 = x[as1];
+            // The cast keeps the low 16 bits, so applying the same key twice restores the input.
+            s.Append((char)(s1 ^ n));
+        }
+        return s.ToString();
+    }
+}
