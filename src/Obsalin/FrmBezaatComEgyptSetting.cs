@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Sunny.UI;
+using Z.ExtensionMethods;
 
 
 namespace Obsalin
@@ -217,7 +218,7 @@ namespace Obsalin
                     string countryCode = PhoneFormat.Text.GetBetween(Module1.SERT("믤", 306297804), Module1.SERT("싵", 1333052124));
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        string[] initials = FilterPhoneInitial.Text.Split(Module1.SERT("꾯", 486387604), StringSplitOptions.None);
+                        string[] initials = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("꾯", 486387604) }, StringSplitOptions.None);
                         var items = new List<string>();
                         foreach (string initial in initials)
                         {
