@@ -39,6 +39,26 @@ namespace BezaatComEgypt.Tests
         }
 
         [Fact]
+        public void OkWithABadIntervalSaysSoAndStaysOpen()
+        {
+            using (var dialog = Open(new AppSession("ACC", "7", new AppSettings())))
+            using (var timer = new Timer { Interval = 100 })
+            {
+                string shown = null;
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                        if (form.Modal) { shown = form.Text; form.Close(); return; }
+                };
+                timer.Start();
+                Ui.Find<TextBox>(dialog, "IntervalListMin").Text = "one";
+                Ui.Find<Button>(dialog, "btnOK").PerformClick();
+                Assert.Equal(dialog.Text, shown);
+                Assert.Equal(DialogResult.None, dialog.DialogResult);
+            }
+        }
+
+        [Fact]
         public void ResetDefaultShowsTheDefaults()
         {
             var session = new AppSession("ACC", "7", new AppSettings { Username = "demo", IntervalListMax = 9, IsSaveOnlyHasPhone = true });
