@@ -9,7 +9,7 @@ using System.Reflection;
 
 internal class Module1
 {
-    public static string SERT(String e, int n) //'XOR表达式对字符串进行加密
+    public static string SERT(String text, int key) //'XOR表达式对字符串进行加密
     {
         // Any caller from another assembly gets null.
         if (Assembly.GetExecutingAssembly().FullName != Assembly.GetCallingAssembly().FullName)
@@ -17,12 +17,11 @@ internal class Module1
             return null;
         }
         StringBuilder s = new StringBuilder();
-        String x = e;
-        for (int as1 = 0; as1 < x.Length; as1++)
+        for (int i = 0; i < text.Length; i++)
         {
-            char s1 = x[as1];
+            char c = text[i];
             // The cast keeps the low 16 bits, so applying the same key twice restores the input.
-            s.Append((char)(s1 ^ n));
+            s.Append((char)(c ^ key));
         }
         return s.ToString();
     }
